@@ -1,0 +1,32 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts as the program does: an empty scene, new globals, prefs in a file of its own, and
+/// the log caught.
+/// </summary>
+public abstract class SceneTest {
+	protected readonly string prefsFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+	protected readonly StringWriter log = new StringWriter();
+
+	protected SceneTest() {
+		Engine.Reset();
+		PlayMakerGlobals.Instance = new PlayMakerGlobals();
+		PlayerPrefs.Open(prefsFile);
+		Console.SetOut(log);
+	}
+
+	protected static FsmInt Global(string name) {
+		return PlayMakerGlobals.Instance.Variables.GetFsmInt(name);
+	}
+
+	protected static void Frames(int count) {
+		for (int i = 0; i < count; i++) {
+			Engine.Step(1 / 60f);
+		}
+	}
+}
