@@ -11,6 +11,10 @@ namespace UnityEngine {
 		/// The scene: every GameObject made, until destroyed.
 		/// </summary>
 		internal static readonly List<GameObject> objects = new List<GameObject>();
+		public static IReadOnlyList<GameObject> Scene {
+			get { return objects; }
+		}
+
 		static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 		static readonly List<(Object target, double due)> destroys = new List<(Object target, double due)>();
 		static double now;

@@ -121,10 +121,6 @@ namespace UnityEngine {
 			get { return GetComponent<Animation>(); }
 		}
 
-		public Renderer renderer {
-			get { return GetComponent<Renderer>(); }
-		}
-
 		public T GetComponent<T>() where T : Component {
 			return gameObject.GetComponent<T>();
 		}
