@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using Xunit;
 
@@ -6,10 +5,6 @@ using Xunit;
 /// Pause, sound, focus, moving, turning and animation, through frames of the stand-in engine.
 /// </summary>
 public class PlayTests : SceneTest {
-
-	static float Yaw(Transform transform) {
-		return (float)(Math.Atan2(transform.forward.x, transform.forward.z) * 180 / Math.PI);
-	}
 
 	static VCAnalogJoystickBase Joystick(string name, float x, float y) {
 		VCAnalogJoystickBase joystick = new GameObject(name).AddComponent<VCAnalogJoystickBase>();

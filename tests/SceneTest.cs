@@ -24,6 +24,13 @@ public abstract class SceneTest {
 		return PlayMakerGlobals.Instance.Variables.GetFsmInt(name);
 	}
 
+	/// <summary>
+	/// The turn about Y, in degrees, of the object's forward.
+	/// </summary>
+	protected static float Yaw(Transform transform) {
+		return (float)(Math.Atan2(transform.forward.x, transform.forward.z) * 180 / Math.PI);
+	}
+
 	protected static void Frames(int count) {
 		for (int i = 0; i < count; i++) {
 			Engine.Step(1 / 60f);

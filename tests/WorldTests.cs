@@ -142,7 +142,7 @@ public class WorldTests : SceneTest {
 
 		Assert.Equal(x, cube.transform.position.x, 0.01f);
 		Assert.Equal(z, cube.transform.position.z, 0.01f);
-		Assert.Equal(yaw, Math.Atan2(cube.transform.forward.x, cube.transform.forward.z) * 180 / Math.PI, 0.01f);
+		Assert.Equal(yaw, Yaw(cube.transform), 0.01f);
 	}
 
 	[Fact]
