@@ -9,7 +9,7 @@ public class MoveScript : MonoBehaviour {
     public float moveSpeed = 12;
     /// <summary>
     /// Movement state read by Update: 1 when moving with positive Y axis, 2 with negative Y axis, 0
-    /// when either axis is zero.
+    /// when the Y axis is zero.
     /// </summary>
     int moving = 0;
     int MaxFootStepSound;
@@ -37,13 +37,12 @@ public class MoveScript : MonoBehaviour {
             // Axis values are scaled by moveSpeed and frame time, so an axis of 1 at moveSpeed 12
             // moves 12 units per second along local X or Z.
             cube.transform.Translate(Time.deltaTime * move.AxisX * moveSpeed, 0, Time.deltaTime * move.AxisY * moveSpeed);
-            // Movement state only counts when both axes are non-zero; pushing straight forward
-            // with AxisX at 0 falls to the idle branch below.
-            if (move.AxisX != 0 && move.AxisY > 0) {
+            // Movement state follows the Y axis; sideways alone counts as idle.
+            if (move.AxisY > 0) {
                 moving = 1;
                 Debug.Log(moving);
             }
-            else if (move.AxisX != 0 && move.AxisY < 0) {
+            else if (move.AxisY < 0) {
                 moving = 2;
                 Debug.Log(moving);
             }

@@ -21,8 +21,7 @@ public class MuteAudio : MonoBehaviour {
         }
         else if (!pauseScript.paused)
         {
-            // Values above 1 amplify beyond normal volume.
-            AudioListener.volume = 20.0f;
+            AudioListener.volume = 1.0f;
         }
     }
 }

@@ -46,7 +46,7 @@ public class PlayTests : SceneTest {
 		Assert.Equal(0, AudioListener.volume);
 		Engine.Release(KeyCode.Alpha0);
 		Frames(1);
-		Assert.Equal(20, AudioListener.volume);
+		Assert.Equal(1, AudioListener.volume);
 	}
 
 	[Fact]
@@ -96,6 +96,8 @@ public class PlayTests : SceneTest {
 		Assert.Equal(1, Global("MaxFootStepSound").Value);
 
 		move.AxisX = 0;
+		Frames(1);
+		Assert.Equal(1, Global("MaxFootStepSound").Value);
 		move.AxisY = 0;
 		Frames(1);
 		Assert.Equal(0, Global("MaxFootStepSound").Value);
@@ -103,7 +105,7 @@ public class PlayTests : SceneTest {
 
 	[Theory]
 	[InlineData(0.5f, 1, "Int_RifleEquiped", null, "rifle_run_1")]
-	[InlineData(0.5f, -1, "Int_RifleEquiped", null, "backwards_rifle_run_1")]
+	[InlineData(0, -1, "Int_RifleEquiped", null, "backwards_rifle_run_1")]
 	[InlineData(0, 0, "Int_RifleEquiped", null, "RifleAimingIdle")]
 	[InlineData(0, 0, "Int_KnifeEquiped", null, "KnifeIdle")]
 	[InlineData(0.5f, 1, "Int_RifleEquiped", "Animation_hitByZombieInt", "HitReaction")]
