@@ -33,7 +33,7 @@ public class PauseScript : MonoBehaviour {
 			Time.timeScale = 0.0f;
             // The box's top-left corner sits at screen centre, so the box extends right and down.
             GUI.Box(new Rect(Screen.width / 2, Screen.height / 2, 300, 300), string.Empty);
-            if (GUI.Button(new Rect(Screen.width / 2 + 50, Screen.height / 2 + 50, 100, 60), resume))
+            if (GUI.Button(new Rect(Screen.width / 2 + 50, Screen.height / 2 + 50, buttonWidth, buttonHeight), resume))
             {
                 paused = false;
             }
